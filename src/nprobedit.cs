@@ -204,9 +204,9 @@ namespace gridEdit
             }
 
             // グリット初期化
+            dGmain.RowTemplate.Height = 28;       //行の高さ指定
             dGmain.DataSource = maxP.Data;
 
-            dGmain.RowTemplate.Height = 28;       //行の高さ指定
             dGmain.Columns[0].Width = 50;       //列の幅指定
             dGmain.Columns[1].Width = 70;       //列の幅指定
             dGmain.Columns[2].Width = 100;       //列の幅指定
@@ -906,6 +906,7 @@ namespace gridEdit
                 y = 0;
             }
 
+            if (this.dGmain.CurrentCell == dGmain[x, y]) return;
             this.dGmain.CurrentCell = dGmain[x, y];
         }
 
