@@ -1,10 +1,10 @@
-using System.Collections.Generic;
+using System.ComponentModel;
 
 namespace gridEdit
 {
-    // プログラム全行のデータ
+    // プログラム全行のデータ（グリッドで編集でき、行は増やさない）
     public class NprList
     {
-        public List<Nprg> Data { get; } = new List<Nprg>();
+        public BindingList<Nprg> Data { get; } = new BindingList<Nprg> { AllowNew = false };
     }
 }

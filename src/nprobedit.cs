@@ -173,6 +173,7 @@ namespace gridEdit
         private ToolStripMenuItem ctm1_JLS;
         private ToolStripMenuItem ctm1_JLB;
         private ToolStripMenuItem ctm1_JLE;
+        private string[,] cellVal = new string[7, 99];
 
         public Form1()
         {
@@ -258,7 +259,7 @@ namespace gridEdit
             string fname = saveFileDialog1.FileName;
 
             // 拡張子が無かった時は付ける
-            int chklen = fname.IndexOf(".");
+            int chklen = fname.IndexOf(".", fname.Length - Path.GetFileName(fname).Length);
             if (chklen > 0)
             {
                 fname = fname.Substring(0, chklen) + ".txt";
@@ -1029,6 +1030,17 @@ namespace gridEdit
             e.ContextMenuStrip = new ContextMenuStrip();
         }
 
+        // 右ボタン押下でメニューを求める（Mono は CellContextMenuStripNeeded を出さない）
+        private void dGmain_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right) return;
+
+            DataGridView.HitTestInfo ht = dGmain.HitTest(e.X, e.Y);
+            var ce = new DataGridViewCellContextMenuStripNeededEventArgs(ht.ColumnIndex, ht.RowIndex);
+            dGmain_CellContextMenuStripNeeded(sender, ce);
+            dGmain.ContextMenuStrip = ce.ContextMenuStrip;
+        }
+
         // インデントセット
         private void set_Indent(int nRow)
         {
@@ -1058,7 +1070,7 @@ namespace gridEdit
                     break;
 
                 case "J":
-                    if ((dGmain[2, nRow].Value as string).Substring(1, 1) == "B")
+                    if ((dGmain[2, nRow].Value as string).Trim().Substring(1, 1) == "B")
                     {
                         dGmain.Rows[nRow].DefaultCellStyle.BackColor = Color.MistyRose;
                     }
@@ -1086,7 +1098,7 @@ namespace gridEdit
             {
                 string s1 = dGmain[2, nRow].Value as string;
                 if (s1.Substring(1, 1) == "L"         // JL
-                    && (s1.Substring(1, 1) != "B")      // not JLB
+                    && (s1.Substring(2, 1) != "B")      // not JLB
                     && (dGmain[1, nRow].Value as string).Length != 0 ) // Level !=0
                 {
                     dGmain[2, nRow].Value = "JB";
@@ -1101,6 +1113,11 @@ namespace gridEdit
         private void dGmain_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex <= -1) return;
+
+            // 値が変わらない書き戻しでは再入しない（Mono は同じ値でも通知する）
+            string cv = dGmain[e.ColumnIndex, e.RowIndex].Value as string;
+            if (cv == cellVal[e.ColumnIndex, e.RowIndex]) return;
+            cellVal[e.ColumnIndex, e.RowIndex] = cv;
 
             if (e.ColumnIndex <= 2)
             {
@@ -1311,7 +1328,7 @@ namespace gridEdit
 
         private void set_ComS(DataGridViewCellEventArgs e)
         {
-            if ((dGmain[2, e.RowIndex].Value as string).Length > 1)
+            if ((dGmain[2, e.RowIndex].Value as string).Trim().Length > 1)
             {
                 if (e.ColumnIndex == 3)
                 {
@@ -1367,7 +1384,7 @@ namespace gridEdit
 
         private void set_ComJ(DataGridViewCellEventArgs e)
         {
-            string s1 = dGmain[2, e.RowIndex].Value as string;
+            string s1 = (dGmain[2, e.RowIndex].Value as string).Trim();
             if (s1.Substring(1, 1) == "L")
             {
                 string s2 = s1.Substring(2, 1);
@@ -1890,13 +1907,13 @@ namespace gridEdit
         // ============================================
         private void ctm4Write_Click(object sender, EventArgs e)
         {
-            file_Read();
+            file_Write();
         }
 
 
         private void ctm4Read_Click(object sender, EventArgs e)
         {
-            file_Write();
+            file_Read();
         }
 
         private void btnFRead_Click(object sender, EventArgs e)
@@ -2889,6 +2906,7 @@ namespace gridEdit
             this.dGmain.CellContentClick += new DataGridViewCellEventHandler(this.dGmain_CellContentClick);
             this.dGmain.CellContextMenuStripNeeded += new DataGridViewCellContextMenuStripNeededEventHandler(this.dGmain_CellContextMenuStripNeeded);
             this.dGmain.CellValueChanged += new DataGridViewCellEventHandler(this.dGmain_CellValueChanged);
+            this.dGmain.MouseDown += new MouseEventHandler(this.dGmain_MouseDown);
             this.dGmain.SelectionChanged += new EventHandler(this.dGmain_SelectionChanged);
             // 
             // ctm1

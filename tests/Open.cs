@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using gridEdit;
@@ -7,7 +8,7 @@ using Xunit;
 
 namespace gridEdit.Tests
 {
-    // Form1 を Main と同じく作って表示し、その部品を取り出す
+    // Form1 を Main と同じく作って表示し、利用者と同じ手で操作する
     static class Open
     {
         public static Form1 Form()
@@ -18,14 +19,61 @@ namespace gridEdit.Tests
             return f;
         }
 
-        public static T Part<T>(Form1 f, string name)
+        public static T Part<T>(object o, string name)
         {
-            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            var t = o.GetType();
+            while (t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null) t = t.BaseType;
+            return (T)t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
-        public static object Call(Form1 f, string name, params object[] args)
+        public static void Click(Form1 f, string name)
         {
-            return typeof(Form1).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
+            Part<object>(f, name).GetType().GetMethod("PerformClick").Invoke(Part<object>(f, name), null);
+            Application.DoEvents();
+        }
+
+        // 次に開くファイルダイアログでファイル名を入れて OK を押す
+        public static void Answer(FileDialog d, string path)
+        {
+            var t = new Timer { Interval = 50 };
+            int n = 0;
+            t.Tick += (s, e) =>
+            {
+                if (!Part<Form>(d, "form").Visible && ++n < 100) return;
+                t.Stop();
+                if (n == 100)
+                {
+                    // 別のダイアログが開いていたら閉じる
+                    foreach (var m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToList()) m.Close();
+                    return;
+                }
+                Part<ComboBox>(d, "fileNameComboBox").Text = path;
+                Part<Button>(d, "openSaveButton").PerformClick();
+            };
+            t.Start();
+        }
+
+        // セルを選んで入力し、確定する
+        public static void Type(DataGridView g, int col, int row, string text)
+        {
+            g.CurrentCell = g[col, row];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+            g.EndEdit();
+        }
+
+        // 右ボタンをセルの上で押す
+        public static void RightDown(DataGridView g, int col, int row)
+        {
+            var r = g.GetCellDisplayRectangle(col, row, false);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(g, new object[] { new MouseEventArgs(MouseButtons.Right, 1, r.X + 5, r.Y + 5, 0) });
+        }
+
+        // 行のレベル〜コメントを | でつなぐ
+        public static string Line(DataGridView g, int row)
+        {
+            return string.Join("|", Enumerable.Range(1, 6).Select(c => (string)g[c, row].Value));
         }
     }
 }

@@ -14,6 +14,7 @@ namespace gridEdit.Tests
                 var g = Open.Part<DataGridView>(f, "dGmain");
 
                 Assert.Equal("NRob プログラマ", f.Text);
+                Assert.Equal(28, g.Rows[0].Height);
                 Assert.Equal(new[] { "行", "レベル", "コマンド", "①", "②", "③", "コメント" },
                              g.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
                 Assert.Equal(Enumerable.Range(1, 99).Select(i => i.ToString("00")),
