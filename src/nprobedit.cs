@@ -916,7 +916,7 @@ namespace gridEdit
         {
             if (dGmain.RowCount == 0) return true;
 
-            if (y > dGmain.RowCount) return true;
+            if (y >= dGmain.RowCount) return true;
 
             if (((dGmain[x, y].Value as string) == "")) return true;
 

@@ -11,7 +11,7 @@ namespace gridEdit
         static void Main()
         {
             var prg = new Dictionary<string, string>();
-            string last = "01";
+            int last = 1;
             string cmd;
 
             while ((cmd = Console.ReadLine()) != null)
@@ -21,18 +21,16 @@ namespace gridEdit
                 {
                     Console.WriteLine("NRob");
                 }
-                else if (cmd.StartsWith("[w") && cmd.Length == 5)
-                {
-                    last = cmd.Substring(2, 2);
-                }
                 else if (cmd.StartsWith("[w"))
                 {
-                    prg[cmd.Substring(2, 2)] = cmd.Substring(2, cmd.Length - 3);
+                    string pl = cmd.Substring(2, cmd.Length - 3);
+                    int n;
+                    if (int.TryParse(pl, out n)) last = n; else prg[pl.Substring(0, 2)] = pl;
                 }
                 else if (cmd.StartsWith("[r"))
                 {
                     string ln = cmd.Substring(2, 2);
-                    if (string.CompareOrdinal(ln, last) < 0 && prg.ContainsKey(ln))
+                    if (int.Parse(ln) < last && prg.ContainsKey(ln))
                     {
                         Console.WriteLine(prg[ln]);
                     }

@@ -92,6 +92,23 @@ namespace gridEdit.Tests
         }
 
         [Fact]
+        public void Save_of_a_full_grid_writes_all_99_lines()
+        {
+            string d = Dir(), a = Path.Combine(d, "full.txt"), s = Path.Combine(d, "out");
+            var full = new string[99];
+            for (int i = 0; i < 99; i++) full[i] = (i + 1).ToString("00") + "W:05";
+            File.WriteAllLines(a, full);
+            using (var f = Open.Form())
+            {
+                Open.Answer(Open.Part<FileDialog>(f, "OpenFileDialog_R"), a);
+                Open.Click(f, "btnFRead");
+                Open.Answer(Open.Part<FileDialog>(f, "saveFileDialog1"), s);
+                Open.Click(f, "btnFWrite");
+            }
+            Assert.Equal(full, File.ReadAllLines(s + ".txt"));
+        }
+
+        [Fact]
         public void Clear_empties_every_line()
         {
             string a = Path.Combine(Dir(), "c.txt");

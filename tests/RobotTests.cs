@@ -49,6 +49,7 @@ namespace gridEdit.Tests
         public void Read_where_no_robot_answers_leaves_the_grid_cleared()
         {
             string mute = Port + "mute";
+            File.Delete(mute);
             using (var f = Open.Form())
             using (var p = Process.Start("socat", "pty,raw,echo=0,link=" + mute + " EXEC:\"sleep 30\""))
             {
@@ -68,6 +69,7 @@ namespace gridEdit.Tests
                 Assert.Equal("|||||", Open.Line(g, 0));
                 p.Kill();
             }
+            File.Delete(mute);
         }
     }
 }
