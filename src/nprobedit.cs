@@ -174,6 +174,7 @@ namespace gridEdit
         private ToolStripMenuItem ctm1_JLB;
         private ToolStripMenuItem ctm1_JLE;
         private string[,] cellVal = new string[7, 99];
+        private bool mouseR = false;
 
         public Form1()
         {
@@ -1033,12 +1034,25 @@ namespace gridEdit
         // 右ボタン押下でメニューを求める（Mono は CellContextMenuStripNeeded を出さない）
         private void dGmain_MouseDown(object sender, MouseEventArgs e)
         {
+            mouseR = (e.Button == MouseButtons.Right);
             if (e.Button != MouseButtons.Right) return;
 
             DataGridView.HitTestInfo ht = dGmain.HitTest(e.X, e.Y);
             var ce = new DataGridViewCellContextMenuStripNeededEventArgs(ht.ColumnIndex, ht.RowIndex);
             dGmain_CellContextMenuStripNeeded(sender, ce);
             dGmain.ContextMenuStrip = ce.ContextMenuStrip;
+        }
+
+        // ボタンを離したら編集を許す
+        private void dGmain_MouseUp(object sender, MouseEventArgs e)
+        {
+            mouseR = false;
+        }
+
+        // 右ボタンでは編集を始めない（Mono は右クリックでもカレントセルの編集を始める）
+        private void dGmain_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            if (mouseR) e.Cancel = true;
         }
 
         // インデントセット
@@ -2907,6 +2921,8 @@ namespace gridEdit
             this.dGmain.CellContextMenuStripNeeded += new DataGridViewCellContextMenuStripNeededEventHandler(this.dGmain_CellContextMenuStripNeeded);
             this.dGmain.CellValueChanged += new DataGridViewCellEventHandler(this.dGmain_CellValueChanged);
             this.dGmain.MouseDown += new MouseEventHandler(this.dGmain_MouseDown);
+            this.dGmain.MouseUp += new MouseEventHandler(this.dGmain_MouseUp);
+            this.dGmain.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.dGmain_CellBeginEdit);
             this.dGmain.SelectionChanged += new EventHandler(this.dGmain_SelectionChanged);
             // 
             // ctm1

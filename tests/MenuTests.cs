@@ -6,11 +6,17 @@ namespace gridEdit.Tests
 {
     public class MenuTests
     {
-        // コマンド列で右クリックしたのと同じく行を選び、メニュー項目を押す
+        // セルを右クリックし、メニュー項目を押す
+        static void Menu(Form1 f, DataGridView g, int col, int row, string item)
+        {
+            Open.RightClick(g, col, row);
+            Open.Click(f, item);
+        }
+
+        // コマンド列で右クリックし、メニュー項目を押す
         static void Cmd(Form1 f, DataGridView g, int row, string item)
         {
-            g.CurrentCell = g[2, row];
-            Open.Click(f, item);
+            Menu(f, g, 2, row, item);
         }
 
         [Fact]
@@ -24,30 +30,28 @@ namespace gridEdit.Tests
                 Cmd(f, g, 2, "ctm1_JLB");
                 Cmd(f, g, 3, "ctMenuG");
 
-                Open.RightDown(g, 2, -1);
+                Open.RightClick(g, 2, -1);
                 Assert.Same(Open.Part<ContextMenuStrip>(f, "ctm4"), g.ContextMenuStrip);
-                Open.RightDown(g, -1, 1);
+                Open.RightClick(g, -1, 1);
                 Assert.Same(Open.Part<ContextMenuStrip>(f, "ctm2"), g.ContextMenuStrip);
-                Open.RightDown(g, 0, 1);
+                Open.RightClick(g, 0, 1);
                 Assert.Same(Open.Part<ContextMenuStrip>(f, "ctm2"), g.ContextMenuStrip);
-                Open.RightDown(g, 1, 1);
+                Open.RightClick(g, 1, 1);
                 Assert.Same(Open.Part<ContextMenuStrip>(f, "ctm3"), g.ContextMenuStrip);
-                Open.RightDown(g, 2, 1);
+                Open.RightClick(g, 2, 1);
                 Assert.Same(Open.Part<ContextMenuStrip>(f, "ctm1"), g.ContextMenuStrip);
-                Open.RightDown(g, 4, 0);
+                Open.RightClick(g, 4, 0);
                 Assert.Same(Open.Part<ContextMenuStrip>(f, "ctm5"), g.ContextMenuStrip);
-                Open.RightDown(g, 4, 2);
+                Open.RightClick(g, 4, 2);
                 Assert.Same(Open.Part<ContextMenuStrip>(f, "ctm5"), g.ContextMenuStrip);
-                Open.RightDown(g, 4, 1);
+                Open.RightClick(g, 4, 1);
                 Assert.Same(Open.Part<ContextMenuStrip>(f, "ctm6"), g.ContextMenuStrip);
-                Open.RightDown(g, 4, 3);
+                Open.RightClick(g, 4, 3);
                 Assert.Empty(g.ContextMenuStrip.Items);
 
                 // 記号メニューは②に入れる
-                g.CurrentCell = g[4, 0];
-                Open.Click(f, "ctm5H");
-                g.CurrentCell = g[4, 1];
-                Open.Click(f, "ctm6M");
+                Menu(f, g, 4, 0, "ctm5H");
+                Menu(f, g, 4, 1, "ctm6M");
                 Assert.Equal("|?|S1|>|+30|", Open.Line(g, 0));
                 Assert.Equal("|#|T1|*|+30|", Open.Line(g, 1));
             }
@@ -107,29 +111,23 @@ namespace gridEdit.Tests
                 Cmd(f, g, 4, "ctMenuB");
 
                 // 先頭行は変えない
-                g.CurrentCell = g[1, 0];
-                Open.Click(f, "ctm3Plus");
+                Menu(f, g, 1, 0, "ctm3Plus");
                 Assert.Equal("", g[1, 0].Value);
 
                 // 条件文の次は前行のレベルに足す
-                g.CurrentCell = g[1, 1];
-                Open.Click(f, "ctm3Plus");
-                g.CurrentCell = g[1, 2];
-                Open.Click(f, "ctm3Minas");
+                Menu(f, g, 1, 1, "ctm3Plus");
+                Menu(f, g, 1, 2, "ctm3Minas");
                 Assert.Equal("+| ?|X1|<|+30|", Open.Line(g, 1));
                 Assert.Equal("+-|  G|+30|+30|10|", Open.Line(g, 2));
 
                 // 条件文でなければ前行の最後の記号を置き換える
-                g.CurrentCell = g[1, 3];
-                Open.Click(f, "ctm3Plus");
+                Menu(f, g, 1, 3, "ctm3Plus");
                 Assert.Equal("++|  W|10|||", Open.Line(g, 3));
 
                 // ←－ は一段戻して - にする、一段なら無くす
-                g.CurrentCell = g[1, 4];
-                Open.Click(f, "ctm3MM");
+                Menu(f, g, 1, 4, "ctm3MM");
                 Assert.Equal("-| B|01|||", Open.Line(g, 4));
-                g.CurrentCell = g[1, 1];
-                Open.Click(f, "ctm3MM");
+                Menu(f, g, 1, 1, "ctm3MM");
                 Assert.Equal("|?|X1|<|+30|", Open.Line(g, 1));
 
                 Assert.Equal(Color.PaleTurquoise, g.Rows[1].DefaultCellStyle.BackColor);
@@ -188,8 +186,7 @@ namespace gridEdit.Tests
                 Cmd(f, g, 0, "ctm1_IfS_S1");
                 for (int r = 1; r <= 5; r++)
                 {
-                    g.CurrentCell = g[1, r];
-                    Open.Click(f, "ctm3Plus");
+                    Menu(f, g, 1, r, "ctm3Plus");
                 }
                 Cmd(f, g, 1, "ctm1_JLQ");
                 Cmd(f, g, 2, "ctm1_JLS");

@@ -61,12 +61,13 @@ namespace gridEdit.Tests
             g.EndEdit();
         }
 
-        // 右ボタンをセルの上で押す
-        public static void RightDown(DataGridView g, int col, int row)
+        // 右ボタンをセルの上で押して離す
+        public static void RightClick(DataGridView g, int col, int row)
         {
             var r = g.GetCellDisplayRectangle(col, row, false);
-            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(g, new object[] { new MouseEventArgs(MouseButtons.Right, 1, r.X + 5, r.Y + 5, 0) });
+            var e = new MouseEventArgs(MouseButtons.Right, 1, r.X + 5, r.Y + 5, 0);
+            foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { e });
         }
 
         // 行のレベル〜コメントを | でつなぐ
