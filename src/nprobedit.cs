@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using System.Runtime;
 
 
@@ -490,7 +491,7 @@ namespace gridEdit
         {
             using (var sw = new StringWriter())
             {
-                foreach (DataGridViewRow row in dGmain.SelectedRows)
+                foreach (DataGridViewRow row in dGmain.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index))
                 {
                     int ln = row.Index;
                     string copstr = chg_PrgW(ln, 1);
@@ -518,13 +519,14 @@ namespace gridEdit
 
                     // 貼付け
                     set_Grid(k, pl);
+                    k++;
                 }
             }
         }
 
         private void sel_Del()
         {
-            foreach (DataGridViewRow row in dGmain.SelectedRows)
+            foreach (DataGridViewRow row in dGmain.SelectedRows.Cast<DataGridViewRow>().OrderByDescending(r => r.Index))
             {
                 int ln = row.Index;
                 del_Line(ln);
