@@ -1148,7 +1148,7 @@ namespace gridEdit
             if (e.ColumnIndex >= 6) return;
 
             // Command判定...........................................
-            if (dGmain[e.ColumnIndex, e.RowIndex].Value == (object)"") return;
+            if (string.IsNullOrWhiteSpace(cv)) return;
 
             string prg = get_ComWord(e.RowIndex);
             switch (prg)

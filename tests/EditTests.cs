@@ -41,6 +41,22 @@ namespace gridEdit.Tests
         }
 
         [Fact]
+        public void An_operand_of_only_spaces_is_left_unchecked()
+        {
+            using (var f = Open.Form())
+            {
+                var g = Open.Part<DataGridView>(f, "dGmain");
+                System.Exception err = null;
+                g.DataError += (s, e) => err = e.Exception;
+                g.CurrentCell = g[2, 0];
+                Open.Click(f, "ctm1_IfS_S1");
+                Open.Type(g, 3, 0, "  ");
+                Assert.Null(err);
+                Assert.Equal("|?|  |<|+30|", Open.Line(g, 0));
+            }
+        }
+
+        [Fact]
         public void Operands_a_command_does_not_take_stay_empty()
         {
             Assert.Equal("|W|05|||", Edit("ctMenuW", "5", "1", "1"));
