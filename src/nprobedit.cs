@@ -439,6 +439,8 @@ namespace gridEdit
             {
                 // エラー表示
                 btnCWrite.ForeColor = Color.Red;
+                btnCWrite.Enabled = true;
+                btnCWrite.Refresh();
                 System.Threading.Thread.Sleep(1000);
                 btnCWrite.ForeColor = Color.Black;
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -46,7 +47,7 @@ namespace gridEdit.Tests
         }
 
         [Fact]
-        public void Read_where_no_robot_answers_leaves_the_grid_cleared()
+        public void Where_no_robot_answers_read_leaves_the_grid_cleared_and_write_shows_red()
         {
             string mute = Port + "mute";
             File.Delete(mute);
@@ -67,6 +68,13 @@ namespace gridEdit.Tests
                 Open.Click(f, "ctMenuG");
                 Open.Click(f, "btnCRead");
                 Assert.Equal("|||||", Open.Line(g, 0));
+
+                // 書込みでは応答が無いことを赤で見せる
+                var b = Open.Part<Button>(f, "btnCWrite");
+                bool red = false;
+                b.Paint += (s, e) => red |= b.Enabled && b.ForeColor == Color.Red;
+                Open.Click(f, "btnCWrite");
+                Assert.True(red);
                 p.Kill();
             }
             File.Delete(mute);
