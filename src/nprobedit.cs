@@ -261,7 +261,7 @@ namespace gridEdit
             string fname = saveFileDialog1.FileName;
 
             // 拡張子が無かった時は付ける
-            int chklen = fname.IndexOf(".", fname.Length - Path.GetFileName(fname).Length);
+            int chklen = fname.LastIndexOf(".", fname.Length - 1, Path.GetFileName(fname).Length);
             if (chklen > 0)
             {
                 fname = fname.Substring(0, chklen) + ".txt";
