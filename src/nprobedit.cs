@@ -176,6 +176,7 @@ namespace gridEdit
         private ToolStripMenuItem ctm1_JLE;
         private string[,] cellVal = new string[7, 99];
         private bool mouseR = false;
+        private ContextMenuStrip ctm0 = new ContextMenuStrip();   // メニュー表示無し
 
         public Form1()
         {
@@ -1025,14 +1026,14 @@ namespace gridEdit
                 }
                 else
                 {
-                    e.ContextMenuStrip = new ContextMenuStrip();
+                    e.ContextMenuStrip = ctm0;
                 }
 
                 return;
             }
 
             // 上記以外は、メニュー表示無し
-            e.ContextMenuStrip = new ContextMenuStrip();
+            e.ContextMenuStrip = ctm0;
         }
 
         // 右ボタン押下でメニューを求める（Mono は CellContextMenuStripNeeded を出さない）
