@@ -694,6 +694,7 @@ namespace gridEdit
         // -----------------
         private void chg_Grid(string pl)
         {
+            if (pl.Length < 3 || is_num(pl[0]) == false || is_num(pl[1]) == false) return;  // 行番号の無い行は置かない
             int ln = get_lno(pl) - 1;
             pl = pl.Substring(2); // 先頭のにある行．を削除
 
