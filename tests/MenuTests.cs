@@ -75,10 +75,10 @@ namespace gridEdit.Tests
                 Open.Click(f, "ctm2Del");
                 Assert.Equal("|M|+30|+30||", Open.Line(g, 1));
 
-                // M と W を切り取り、B の前へ貼り付ける
+                // M と W を下の行から選んで切り取り、B の前へ行の順に貼り付ける
                 g.CurrentCell = g[1, 0];
-                g.Rows[1].Selected = true;
                 g.Rows[2].Selected = true;
+                g.Rows[1].Selected = true;
                 Open.Click(f, "ctm2Cut");
                 Assert.Equal("|B|01|||", Open.Line(g, 1));
                 g.CurrentCell = g[1, 1];
@@ -95,17 +95,6 @@ namespace gridEdit.Tests
                 Open.Click(f, "ctm2Paste");
                 Assert.Equal(new[] { "|G|+30|+30|10|", "|M|+30|+30||", "|G|+30|+30|10|", "|M|+30|+30||" },
                              new[] { Open.Line(g, 0), Open.Line(g, 1), Open.Line(g, 4), Open.Line(g, 5) });
-
-                // 下の行から選んでも行の順に切り取り、貼り付ける
-                g.CurrentCell = g[1, 0];
-                g.Rows[2].Selected = true;
-                g.Rows[1].Selected = true;
-                Open.Click(f, "ctm2Cut");
-                Assert.Equal("|B|01|||", Open.Line(g, 1));
-                g.CurrentCell = g[1, 1];
-                Open.Click(f, "ctm2Paste");
-                Assert.Equal(new[] { "|G|+30|+30|10|", "|M|+30|+30||", "|W|10|||", "|B|01|||" },
-                             new[] { Open.Line(g, 0), Open.Line(g, 1), Open.Line(g, 2), Open.Line(g, 3) });
             }
         }
 
