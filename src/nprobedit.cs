@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
-using System.Runtime;
 
 
 namespace gridEdit
