@@ -36,7 +36,7 @@ namespace gridEdit
         private ToolStripMenuItem ctm5L;
         private ToolStripMenuItem ctm5E;
         private ToolStripMenuItem ctm5H;
-        private ToolStripMenuItem cym5N;
+        private ToolStripMenuItem ctm5N;
         private ContextMenuStrip ctm6;
         private ToolStripMenuItem ctm6A;
         private ToolStripMenuItem ctm6S;
@@ -2471,7 +2471,7 @@ namespace gridEdit
             dGmain[dGmain.CurrentCellAddress.X, dGmain.CurrentCellAddress.Y].Value = ">";
         }
 
-        private void cym5N_Click(object sender, EventArgs e)
+        private void ctm5N_Click(object sender, EventArgs e)
         {
             dGmain[dGmain.CurrentCellAddress.X, dGmain.CurrentCellAddress.Y].Value = "!";
         }
@@ -2871,7 +2871,7 @@ namespace gridEdit
             this.ctm5E = new ToolStripMenuItem();
             this.ctm5L = new ToolStripMenuItem();
             this.ctm5H = new ToolStripMenuItem();
-            this.cym5N = new ToolStripMenuItem();
+            this.ctm5N = new ToolStripMenuItem();
             this.ctm6 = new ContextMenuStrip(this.components);
             this.ctm6A = new ToolStripMenuItem();
             this.ctm6S = new ToolStripMenuItem();
@@ -3979,7 +3979,7 @@ namespace gridEdit
             this.ctm5E,
             this.ctm5L,
             this.ctm5H,
-            this.cym5N});
+            this.ctm5N});
             this.ctm5.Name = "contextMenuStrip1";
             this.ctm5.Size = new Size(92, 108);
             // 
@@ -4004,12 +4004,12 @@ namespace gridEdit
             this.ctm5H.Text = ">";
             this.ctm5H.Click += new EventHandler(this.ctm5H_Click);
             // 
-            // cym5N
+            // ctm5N
             // 
-            this.cym5N.Name = "cym5N";
-            this.cym5N.Size = new Size(91, 26);
-            this.cym5N.Text = "!";
-            this.cym5N.Click += new EventHandler(this.cym5N_Click);
+            this.ctm5N.Name = "ctm5N";
+            this.ctm5N.Size = new Size(91, 26);
+            this.ctm5N.Text = "!";
+            this.ctm5N.Click += new EventHandler(this.ctm5N_Click);
             // 
             // ctm6
             // 
