@@ -140,17 +140,17 @@ namespace gridEdit
         private ToolStripMenuItem ctm1_IfI_I8;
         private ToolStripMenuItem ctm1_IfI_I9;
         private ToolStripMenuItem ctm1_IfI_I0;
-        private ToolStripMenuItem com1_LHI;
-        private ToolStripMenuItem com1_LHI_I1;
-        private ToolStripMenuItem com1_LHI_I2;
-        private ToolStripMenuItem com1_LHI_I3;
-        private ToolStripMenuItem com1_LHI_I4;
-        private ToolStripMenuItem com1_LHI_I5;
-        private ToolStripMenuItem com1_LHI_I6;
-        private ToolStripMenuItem com1_LHI_I7;
-        private ToolStripMenuItem com1_LHI_I8;
-        private ToolStripMenuItem com1_LHI_I9;
-        private ToolStripMenuItem com1_LHI_I0;
+        private ToolStripMenuItem ctm1_LHI;
+        private ToolStripMenuItem ctm1_LHI_I1;
+        private ToolStripMenuItem ctm1_LHI_I2;
+        private ToolStripMenuItem ctm1_LHI_I3;
+        private ToolStripMenuItem ctm1_LHI_I4;
+        private ToolStripMenuItem ctm1_LHI_I5;
+        private ToolStripMenuItem ctm1_LHI_I6;
+        private ToolStripMenuItem ctm1_LHI_I7;
+        private ToolStripMenuItem ctm1_LHI_I8;
+        private ToolStripMenuItem ctm1_LHI_I9;
+        private ToolStripMenuItem ctm1_LHI_I0;
         private SaveFileDialog saveFileDialog1;
         private ToolStripMenuItem ctMenuO;
         private ToolStripMenuItem ctm1_IfS_S9;
@@ -2551,52 +2551,52 @@ namespace gridEdit
             comIf_set("I0");
         }
 
-        private void com1_LHI_I1_Click(object sender, EventArgs e)
+        private void ctm1_LHI_I1_Click(object sender, EventArgs e)
         {
             comLH_set("I1");
         }
 
-        private void com1_LHI_I2_Click(object sender, EventArgs e)
+        private void ctm1_LHI_I2_Click(object sender, EventArgs e)
         {
             comLH_set("I2");
         }
 
-        private void com1_LHI_I3_Click(object sender, EventArgs e)
+        private void ctm1_LHI_I3_Click(object sender, EventArgs e)
         {
             comLH_set("I3");
         }
 
-        private void com1_LHI_I4_Click(object sender, EventArgs e)
+        private void ctm1_LHI_I4_Click(object sender, EventArgs e)
         {
             comLH_set("I4");
         }
 
-        private void com1_LHI_I5_Click(object sender, EventArgs e)
+        private void ctm1_LHI_I5_Click(object sender, EventArgs e)
         {
             comLH_set("I5");
         }
 
-        private void com1_LHI_I6_Click(object sender, EventArgs e)
+        private void ctm1_LHI_I6_Click(object sender, EventArgs e)
         {
             comLH_set("I6");
         }
 
-        private void com1_LHI_I7_Click(object sender, EventArgs e)
+        private void ctm1_LHI_I7_Click(object sender, EventArgs e)
         {
             comLH_set("I7");
         }
 
-        private void com1_LHI_I8_Click(object sender, EventArgs e)
+        private void ctm1_LHI_I8_Click(object sender, EventArgs e)
         {
             comLH_set("I8");
         }
 
-        private void com1_LHI_I9_Click(object sender, EventArgs e)
+        private void ctm1_LHI_I9_Click(object sender, EventArgs e)
         {
             comLH_set("I9");
         }
 
-        private void com1_LHI_I0_Click(object sender, EventArgs e)
+        private void ctm1_LHI_I0_Click(object sender, EventArgs e)
         {
             comLH_set("I0");
         }
@@ -2822,17 +2822,17 @@ namespace gridEdit
             this.ctm1_LHT_T1 = new ToolStripMenuItem();
             this.ctm1_LHT_T2 = new ToolStripMenuItem();
             this.ctm1_LHT_T3 = new ToolStripMenuItem();
-            this.com1_LHI = new ToolStripMenuItem();
-            this.com1_LHI_I1 = new ToolStripMenuItem();
-            this.com1_LHI_I2 = new ToolStripMenuItem();
-            this.com1_LHI_I3 = new ToolStripMenuItem();
-            this.com1_LHI_I4 = new ToolStripMenuItem();
-            this.com1_LHI_I5 = new ToolStripMenuItem();
-            this.com1_LHI_I6 = new ToolStripMenuItem();
-            this.com1_LHI_I7 = new ToolStripMenuItem();
-            this.com1_LHI_I8 = new ToolStripMenuItem();
-            this.com1_LHI_I9 = new ToolStripMenuItem();
-            this.com1_LHI_I0 = new ToolStripMenuItem();
+            this.ctm1_LHI = new ToolStripMenuItem();
+            this.ctm1_LHI_I1 = new ToolStripMenuItem();
+            this.ctm1_LHI_I2 = new ToolStripMenuItem();
+            this.ctm1_LHI_I3 = new ToolStripMenuItem();
+            this.ctm1_LHI_I4 = new ToolStripMenuItem();
+            this.ctm1_LHI_I5 = new ToolStripMenuItem();
+            this.ctm1_LHI_I6 = new ToolStripMenuItem();
+            this.ctm1_LHI_I7 = new ToolStripMenuItem();
+            this.ctm1_LHI_I8 = new ToolStripMenuItem();
+            this.ctm1_LHI_I9 = new ToolStripMenuItem();
+            this.ctm1_LHI_I0 = new ToolStripMenuItem();
             this.ctMenuSet = new ToolStripMenuItem();
             this.ctm1_SetX = new ToolStripMenuItem();
             this.ctm1_SetX_X1 = new ToolStripMenuItem();
@@ -3365,7 +3365,7 @@ namespace gridEdit
             this.ctm1_LHC,
             this.ctm1_LHX,
             this.ctm1_LHT,
-            this.com1_LHI});
+            this.ctm1_LHI});
             this.ctMenuLH.Name = "ctMenuLH";
             this.ctMenuLH.Size = new Size(95, 26);
             this.ctMenuLH.Text = "$";
@@ -3623,92 +3623,92 @@ namespace gridEdit
             this.ctm1_LHT_T3.Text = "T3";
             this.ctm1_LHT_T3.Click += new EventHandler(this.ctm1_LHT_T3_Click);
             // 
-            // com1_LHI
+            // ctm1_LHI
             // 
-            this.com1_LHI.DropDownItems.AddRange(new ToolStripItem[] {
-            this.com1_LHI_I1,
-            this.com1_LHI_I2,
-            this.com1_LHI_I3,
-            this.com1_LHI_I4,
-            this.com1_LHI_I5,
-            this.com1_LHI_I6,
-            this.com1_LHI_I7,
-            this.com1_LHI_I8,
-            this.com1_LHI_I9,
-            this.com1_LHI_I0});
-            this.com1_LHI.Name = "com1_LHI";
-            this.com1_LHI.Size = new Size(90, 26);
-            this.com1_LHI.Text = "I";
+            this.ctm1_LHI.DropDownItems.AddRange(new ToolStripItem[] {
+            this.ctm1_LHI_I1,
+            this.ctm1_LHI_I2,
+            this.ctm1_LHI_I3,
+            this.ctm1_LHI_I4,
+            this.ctm1_LHI_I5,
+            this.ctm1_LHI_I6,
+            this.ctm1_LHI_I7,
+            this.ctm1_LHI_I8,
+            this.ctm1_LHI_I9,
+            this.ctm1_LHI_I0});
+            this.ctm1_LHI.Name = "ctm1_LHI";
+            this.ctm1_LHI.Size = new Size(90, 26);
+            this.ctm1_LHI.Text = "I";
             // 
-            // com1_LHI_I1
+            // ctm1_LHI_I1
             // 
-            this.com1_LHI_I1.Name = "com1_LHI_I1";
-            this.com1_LHI_I1.Size = new Size(93, 26);
-            this.com1_LHI_I1.Text = "I1";
-            this.com1_LHI_I1.Click += new EventHandler(this.com1_LHI_I1_Click);
+            this.ctm1_LHI_I1.Name = "ctm1_LHI_I1";
+            this.ctm1_LHI_I1.Size = new Size(93, 26);
+            this.ctm1_LHI_I1.Text = "I1";
+            this.ctm1_LHI_I1.Click += new EventHandler(this.ctm1_LHI_I1_Click);
             // 
-            // com1_LHI_I2
+            // ctm1_LHI_I2
             // 
-            this.com1_LHI_I2.Name = "com1_LHI_I2";
-            this.com1_LHI_I2.Size = new Size(93, 26);
-            this.com1_LHI_I2.Text = "I2";
-            this.com1_LHI_I2.Click += new EventHandler(this.com1_LHI_I2_Click);
+            this.ctm1_LHI_I2.Name = "ctm1_LHI_I2";
+            this.ctm1_LHI_I2.Size = new Size(93, 26);
+            this.ctm1_LHI_I2.Text = "I2";
+            this.ctm1_LHI_I2.Click += new EventHandler(this.ctm1_LHI_I2_Click);
             // 
-            // com1_LHI_I3
+            // ctm1_LHI_I3
             // 
-            this.com1_LHI_I3.Name = "com1_LHI_I3";
-            this.com1_LHI_I3.Size = new Size(93, 26);
-            this.com1_LHI_I3.Text = "I3";
-            this.com1_LHI_I3.Click += new EventHandler(this.com1_LHI_I3_Click);
+            this.ctm1_LHI_I3.Name = "ctm1_LHI_I3";
+            this.ctm1_LHI_I3.Size = new Size(93, 26);
+            this.ctm1_LHI_I3.Text = "I3";
+            this.ctm1_LHI_I3.Click += new EventHandler(this.ctm1_LHI_I3_Click);
             // 
-            // com1_LHI_I4
+            // ctm1_LHI_I4
             // 
-            this.com1_LHI_I4.Name = "com1_LHI_I4";
-            this.com1_LHI_I4.Size = new Size(93, 26);
-            this.com1_LHI_I4.Text = "I4";
-            this.com1_LHI_I4.Click += new EventHandler(this.com1_LHI_I4_Click);
+            this.ctm1_LHI_I4.Name = "ctm1_LHI_I4";
+            this.ctm1_LHI_I4.Size = new Size(93, 26);
+            this.ctm1_LHI_I4.Text = "I4";
+            this.ctm1_LHI_I4.Click += new EventHandler(this.ctm1_LHI_I4_Click);
             // 
-            // com1_LHI_I5
+            // ctm1_LHI_I5
             // 
-            this.com1_LHI_I5.Name = "com1_LHI_I5";
-            this.com1_LHI_I5.Size = new Size(93, 26);
-            this.com1_LHI_I5.Text = "I5";
-            this.com1_LHI_I5.Click += new EventHandler(this.com1_LHI_I5_Click);
+            this.ctm1_LHI_I5.Name = "ctm1_LHI_I5";
+            this.ctm1_LHI_I5.Size = new Size(93, 26);
+            this.ctm1_LHI_I5.Text = "I5";
+            this.ctm1_LHI_I5.Click += new EventHandler(this.ctm1_LHI_I5_Click);
             // 
-            // com1_LHI_I6
+            // ctm1_LHI_I6
             // 
-            this.com1_LHI_I6.Name = "com1_LHI_I6";
-            this.com1_LHI_I6.Size = new Size(93, 26);
-            this.com1_LHI_I6.Text = "I6";
-            this.com1_LHI_I6.Click += new EventHandler(this.com1_LHI_I6_Click);
+            this.ctm1_LHI_I6.Name = "ctm1_LHI_I6";
+            this.ctm1_LHI_I6.Size = new Size(93, 26);
+            this.ctm1_LHI_I6.Text = "I6";
+            this.ctm1_LHI_I6.Click += new EventHandler(this.ctm1_LHI_I6_Click);
             // 
-            // com1_LHI_I7
+            // ctm1_LHI_I7
             // 
-            this.com1_LHI_I7.Name = "com1_LHI_I7";
-            this.com1_LHI_I7.Size = new Size(93, 26);
-            this.com1_LHI_I7.Text = "I7";
-            this.com1_LHI_I7.Click += new EventHandler(this.com1_LHI_I7_Click);
+            this.ctm1_LHI_I7.Name = "ctm1_LHI_I7";
+            this.ctm1_LHI_I7.Size = new Size(93, 26);
+            this.ctm1_LHI_I7.Text = "I7";
+            this.ctm1_LHI_I7.Click += new EventHandler(this.ctm1_LHI_I7_Click);
             // 
-            // com1_LHI_I8
+            // ctm1_LHI_I8
             // 
-            this.com1_LHI_I8.Name = "com1_LHI_I8";
-            this.com1_LHI_I8.Size = new Size(93, 26);
-            this.com1_LHI_I8.Text = "I8";
-            this.com1_LHI_I8.Click += new EventHandler(this.com1_LHI_I8_Click);
+            this.ctm1_LHI_I8.Name = "ctm1_LHI_I8";
+            this.ctm1_LHI_I8.Size = new Size(93, 26);
+            this.ctm1_LHI_I8.Text = "I8";
+            this.ctm1_LHI_I8.Click += new EventHandler(this.ctm1_LHI_I8_Click);
             // 
-            // com1_LHI_I9
+            // ctm1_LHI_I9
             // 
-            this.com1_LHI_I9.Name = "com1_LHI_I9";
-            this.com1_LHI_I9.Size = new Size(93, 26);
-            this.com1_LHI_I9.Text = "I9";
-            this.com1_LHI_I9.Click += new EventHandler(this.com1_LHI_I9_Click);
+            this.ctm1_LHI_I9.Name = "ctm1_LHI_I9";
+            this.ctm1_LHI_I9.Size = new Size(93, 26);
+            this.ctm1_LHI_I9.Text = "I9";
+            this.ctm1_LHI_I9.Click += new EventHandler(this.ctm1_LHI_I9_Click);
             // 
-            // com1_LHI_I0
+            // ctm1_LHI_I0
             // 
-            this.com1_LHI_I0.Name = "com1_LHI_I0";
-            this.com1_LHI_I0.Size = new Size(93, 26);
-            this.com1_LHI_I0.Text = "I0";
-            this.com1_LHI_I0.Click += new EventHandler(this.com1_LHI_I0_Click);
+            this.ctm1_LHI_I0.Name = "ctm1_LHI_I0";
+            this.ctm1_LHI_I0.Size = new Size(93, 26);
+            this.ctm1_LHI_I0.Text = "I0";
+            this.ctm1_LHI_I0.Click += new EventHandler(this.ctm1_LHI_I0_Click);
             // 
             // ctMenuSet
             // 

@@ -156,7 +156,7 @@ namespace gridEdit.Tests
                 new[] { "ctm1_LHS_C3", "|$|C3|40|60|" },
                 new[] { "ctm1_LHX_X9", "|$|X9|40|60|" },
                 new[] { "ctm1_LHT_T1", "|$|T1|40|60|" },
-                new[] { "com1_LHI_I4", "|$|I4|40|60|" },
+                new[] { "ctm1_LHI_I4", "|$|I4|40|60|" },
                 new[] { "ctm1_SetX_X3", "|#X3=|10|+|00|" },
                 new[] { "ctm1_SetT_T2", "|#|T2|=|+30|" },
                 new[] { "ctMenuB", "|B|01|||" },
