@@ -155,20 +155,20 @@ namespace gridEdit
         private ToolStripMenuItem ctMenuO;
         private ToolStripMenuItem ctm1_IfS_S9;
         private ToolStripMenuItem ctm1_IfS_S0;
-        private ToolStripMenuItem ctm1_IfS_C1;
-        private ToolStripMenuItem ctm1_IfS_C3;
-        private ToolStripMenuItem ctm1_IfS_C4;
-        private ToolStripMenuItem ctm1_IfS_C5;
-        private ToolStripMenuItem ctm1_IfS_C6;
-        private ToolStripMenuItem ctm1_IfS_C7;
-        private ToolStripMenuItem ctm1_IfS_C8;
-        private ToolStripMenuItem ctm1_LHS_C1;
-        private ToolStripMenuItem ctm1_LHS_C3;
-        private ToolStripMenuItem ctm1_LHS_C4;
-        private ToolStripMenuItem ctm1_LHS_C5;
-        private ToolStripMenuItem ctm1_LHS_C6;
-        private ToolStripMenuItem ctm1_LHS_C7;
-        private ToolStripMenuItem ctm1_LHS_C8;
+        private ToolStripMenuItem ctm1_IfC_C1;
+        private ToolStripMenuItem ctm1_IfC_C3;
+        private ToolStripMenuItem ctm1_IfC_C4;
+        private ToolStripMenuItem ctm1_IfC_C5;
+        private ToolStripMenuItem ctm1_IfC_C6;
+        private ToolStripMenuItem ctm1_IfC_C7;
+        private ToolStripMenuItem ctm1_IfC_C8;
+        private ToolStripMenuItem ctm1_LHC_C1;
+        private ToolStripMenuItem ctm1_LHC_C3;
+        private ToolStripMenuItem ctm1_LHC_C4;
+        private ToolStripMenuItem ctm1_LHC_C5;
+        private ToolStripMenuItem ctm1_LHC_C6;
+        private ToolStripMenuItem ctm1_LHC_C7;
+        private ToolStripMenuItem ctm1_LHC_C8;
         private ToolStripMenuItem ctm1_JLQ;
         private ToolStripMenuItem ctm1_JLS;
         private ToolStripMenuItem ctm1_JLB;
@@ -2606,72 +2606,72 @@ namespace gridEdit
 
         }
 
-        private void ctm1_IfS_C1_Click(object sender, EventArgs e)
+        private void ctm1_IfC_C1_Click(object sender, EventArgs e)
         {
             comIf_set("C1");
         }
 
-        private void ctm1_IfS_C3_Click(object sender, EventArgs e)
+        private void ctm1_IfC_C3_Click(object sender, EventArgs e)
         {
             comIf_set("C3");
         }
 
-        private void ctm1_IfS_C4_Click(object sender, EventArgs e)
+        private void ctm1_IfC_C4_Click(object sender, EventArgs e)
         {
             comIf_set("C4");
         }
 
-        private void ctm1_IfS_C5_Click(object sender, EventArgs e)
+        private void ctm1_IfC_C5_Click(object sender, EventArgs e)
         {
             comIf_set("C5");
         }
 
-        private void ctm1_IfS_C6_Click(object sender, EventArgs e)
+        private void ctm1_IfC_C6_Click(object sender, EventArgs e)
         {
             comIf_set("C6");
         }
 
-        private void ctm1_IfS_C7_Click(object sender, EventArgs e)
+        private void ctm1_IfC_C7_Click(object sender, EventArgs e)
         {
             comIf_set("C7");
         }
 
-        private void ctm1_IfS_C8_Click(object sender, EventArgs e)
+        private void ctm1_IfC_C8_Click(object sender, EventArgs e)
         {
             comIf_set("C8");
         }
 
-        private void ctm1_LHS_C1_Click(object sender, EventArgs e)
+        private void ctm1_LHC_C1_Click(object sender, EventArgs e)
         {
             comLH_set("C1");
         }
 
-        private void ctm1_LHS_C3_Click(object sender, EventArgs e)
+        private void ctm1_LHC_C3_Click(object sender, EventArgs e)
         {
             comLH_set("C3");
         }
 
-        private void ctm1_LHS_C4_Click(object sender, EventArgs e)
+        private void ctm1_LHC_C4_Click(object sender, EventArgs e)
         {
             comLH_set("C4");
         }
 
-        private void ctm1_LHS_C5_Click(object sender, EventArgs e)
+        private void ctm1_LHC_C5_Click(object sender, EventArgs e)
         {
             comLH_set("C5");
         }
 
-        private void ctm1_LHS_C6_Click(object sender, EventArgs e)
+        private void ctm1_LHC_C6_Click(object sender, EventArgs e)
         {
             comLH_set("C6");
         }
 
-        private void ctm1_LHS_C7_Click(object sender, EventArgs e)
+        private void ctm1_LHC_C7_Click(object sender, EventArgs e)
         {
             comLH_set("C7");
         }
 
-        private void ctm1_LHS_C8_Click(object sender, EventArgs e)
+        private void ctm1_LHC_C8_Click(object sender, EventArgs e)
         {
             comLH_set("C8");
         }
@@ -2756,13 +2756,13 @@ namespace gridEdit
             this.ctm1_IfS_S9 = new ToolStripMenuItem();
             this.ctm1_IfS_S0 = new ToolStripMenuItem();
             this.ctm1_IfC = new ToolStripMenuItem();
-            this.ctm1_IfS_C1 = new ToolStripMenuItem();
-            this.ctm1_IfS_C3 = new ToolStripMenuItem();
-            this.ctm1_IfS_C4 = new ToolStripMenuItem();
-            this.ctm1_IfS_C5 = new ToolStripMenuItem();
-            this.ctm1_IfS_C6 = new ToolStripMenuItem();
-            this.ctm1_IfS_C7 = new ToolStripMenuItem();
-            this.ctm1_IfS_C8 = new ToolStripMenuItem();
+            this.ctm1_IfC_C1 = new ToolStripMenuItem();
+            this.ctm1_IfC_C3 = new ToolStripMenuItem();
+            this.ctm1_IfC_C4 = new ToolStripMenuItem();
+            this.ctm1_IfC_C5 = new ToolStripMenuItem();
+            this.ctm1_IfC_C6 = new ToolStripMenuItem();
+            this.ctm1_IfC_C7 = new ToolStripMenuItem();
+            this.ctm1_IfC_C8 = new ToolStripMenuItem();
             this.ctm1_IfX = new ToolStripMenuItem();
             this.ctm1_IfX_X1 = new ToolStripMenuItem();
             this.ctm1_IfX_X2 = new ToolStripMenuItem();
@@ -2800,13 +2800,13 @@ namespace gridEdit
             this.ctm1_LHS_S7 = new ToolStripMenuItem();
             this.ctm1_LHS_S8 = new ToolStripMenuItem();
             this.ctm1_LHC = new ToolStripMenuItem();
-            this.ctm1_LHS_C1 = new ToolStripMenuItem();
-            this.ctm1_LHS_C3 = new ToolStripMenuItem();
-            this.ctm1_LHS_C4 = new ToolStripMenuItem();
-            this.ctm1_LHS_C5 = new ToolStripMenuItem();
-            this.ctm1_LHS_C6 = new ToolStripMenuItem();
-            this.ctm1_LHS_C7 = new ToolStripMenuItem();
-            this.ctm1_LHS_C8 = new ToolStripMenuItem();
+            this.ctm1_LHC_C1 = new ToolStripMenuItem();
+            this.ctm1_LHC_C3 = new ToolStripMenuItem();
+            this.ctm1_LHC_C4 = new ToolStripMenuItem();
+            this.ctm1_LHC_C5 = new ToolStripMenuItem();
+            this.ctm1_LHC_C6 = new ToolStripMenuItem();
+            this.ctm1_LHC_C7 = new ToolStripMenuItem();
+            this.ctm1_LHC_C8 = new ToolStripMenuItem();
             this.ctm1_LHX = new ToolStripMenuItem();
             this.ctm1_LHX_X1 = new ToolStripMenuItem();
             this.ctm1_LHX_X2 = new ToolStripMenuItem();
@@ -3092,66 +3092,66 @@ namespace gridEdit
             // ctm1_IfC
             // 
             this.ctm1_IfC.DropDownItems.AddRange(new ToolStripItem[] {
-            this.ctm1_IfS_C1,
-            this.ctm1_IfS_C3,
-            this.ctm1_IfS_C4,
-            this.ctm1_IfS_C5,
-            this.ctm1_IfS_C6,
-            this.ctm1_IfS_C7,
-            this.ctm1_IfS_C8});
+            this.ctm1_IfC_C1,
+            this.ctm1_IfC_C3,
+            this.ctm1_IfC_C4,
+            this.ctm1_IfC_C5,
+            this.ctm1_IfC_C6,
+            this.ctm1_IfC_C7,
+            this.ctm1_IfC_C8});
             this.ctm1_IfC.Name = "ctm1_IfC";
             this.ctm1_IfC.Size = new Size(152, 26);
             this.ctm1_IfC.Text = "C コンパス";
             this.ctm1_IfC.Click += new EventHandler(this.ctm1_IfC_Click);
             // 
-            // ctm1_IfS_C1
+            // ctm1_IfC_C1
             // 
-            this.ctm1_IfS_C1.Name = "ctm1_IfS_C1";
-            this.ctm1_IfS_C1.Size = new Size(99, 26);
-            this.ctm1_IfS_C1.Text = "C1";
-            this.ctm1_IfS_C1.Click += new EventHandler(this.ctm1_IfS_C1_Click);
+            this.ctm1_IfC_C1.Name = "ctm1_IfC_C1";
+            this.ctm1_IfC_C1.Size = new Size(99, 26);
+            this.ctm1_IfC_C1.Text = "C1";
+            this.ctm1_IfC_C1.Click += new EventHandler(this.ctm1_IfC_C1_Click);
             // 
-            // ctm1_IfS_C3
+            // ctm1_IfC_C3
             // 
-            this.ctm1_IfS_C3.Name = "ctm1_IfS_C3";
-            this.ctm1_IfS_C3.Size = new Size(99, 26);
-            this.ctm1_IfS_C3.Text = "C3";
-            this.ctm1_IfS_C3.Click += new EventHandler(this.ctm1_IfS_C3_Click);
+            this.ctm1_IfC_C3.Name = "ctm1_IfC_C3";
+            this.ctm1_IfC_C3.Size = new Size(99, 26);
+            this.ctm1_IfC_C3.Text = "C3";
+            this.ctm1_IfC_C3.Click += new EventHandler(this.ctm1_IfC_C3_Click);
             // 
-            // ctm1_IfS_C4
+            // ctm1_IfC_C4
             // 
-            this.ctm1_IfS_C4.Name = "ctm1_IfS_C4";
-            this.ctm1_IfS_C4.Size = new Size(99, 26);
-            this.ctm1_IfS_C4.Text = "C4";
-            this.ctm1_IfS_C4.Click += new EventHandler(this.ctm1_IfS_C4_Click);
+            this.ctm1_IfC_C4.Name = "ctm1_IfC_C4";
+            this.ctm1_IfC_C4.Size = new Size(99, 26);
+            this.ctm1_IfC_C4.Text = "C4";
+            this.ctm1_IfC_C4.Click += new EventHandler(this.ctm1_IfC_C4_Click);
             // 
-            // ctm1_IfS_C5
+            // ctm1_IfC_C5
             // 
-            this.ctm1_IfS_C5.Name = "ctm1_IfS_C5";
-            this.ctm1_IfS_C5.Size = new Size(99, 26);
-            this.ctm1_IfS_C5.Text = "C5";
-            this.ctm1_IfS_C5.Click += new EventHandler(this.ctm1_IfS_C5_Click);
+            this.ctm1_IfC_C5.Name = "ctm1_IfC_C5";
+            this.ctm1_IfC_C5.Size = new Size(99, 26);
+            this.ctm1_IfC_C5.Text = "C5";
+            this.ctm1_IfC_C5.Click += new EventHandler(this.ctm1_IfC_C5_Click);
             // 
-            // ctm1_IfS_C6
+            // ctm1_IfC_C6
             // 
-            this.ctm1_IfS_C6.Name = "ctm1_IfS_C6";
-            this.ctm1_IfS_C6.Size = new Size(99, 26);
-            this.ctm1_IfS_C6.Text = "C6";
-            this.ctm1_IfS_C6.Click += new EventHandler(this.ctm1_IfS_C6_Click);
+            this.ctm1_IfC_C6.Name = "ctm1_IfC_C6";
+            this.ctm1_IfC_C6.Size = new Size(99, 26);
+            this.ctm1_IfC_C6.Text = "C6";
+            this.ctm1_IfC_C6.Click += new EventHandler(this.ctm1_IfC_C6_Click);
             // 
-            // ctm1_IfS_C7
+            // ctm1_IfC_C7
             // 
-            this.ctm1_IfS_C7.Name = "ctm1_IfS_C7";
-            this.ctm1_IfS_C7.Size = new Size(99, 26);
-            this.ctm1_IfS_C7.Text = "C7";
-            this.ctm1_IfS_C7.Click += new EventHandler(this.ctm1_IfS_C7_Click);
+            this.ctm1_IfC_C7.Name = "ctm1_IfC_C7";
+            this.ctm1_IfC_C7.Size = new Size(99, 26);
+            this.ctm1_IfC_C7.Text = "C7";
+            this.ctm1_IfC_C7.Click += new EventHandler(this.ctm1_IfC_C7_Click);
             // 
-            // ctm1_IfS_C8
+            // ctm1_IfC_C8
             // 
-            this.ctm1_IfS_C8.Name = "ctm1_IfS_C8";
-            this.ctm1_IfS_C8.Size = new Size(99, 26);
-            this.ctm1_IfS_C8.Text = "C8";
-            this.ctm1_IfS_C8.Click += new EventHandler(this.ctm1_IfS_C8_Click);
+            this.ctm1_IfC_C8.Name = "ctm1_IfC_C8";
+            this.ctm1_IfC_C8.Size = new Size(99, 26);
+            this.ctm1_IfC_C8.Text = "C8";
+            this.ctm1_IfC_C8.Click += new EventHandler(this.ctm1_IfC_C8_Click);
             // 
             // ctm1_IfX
             // 
@@ -3444,66 +3444,66 @@ namespace gridEdit
             // ctm1_LHC
             // 
             this.ctm1_LHC.DropDownItems.AddRange(new ToolStripItem[] {
-            this.ctm1_LHS_C1,
-            this.ctm1_LHS_C3,
-            this.ctm1_LHS_C4,
-            this.ctm1_LHS_C5,
-            this.ctm1_LHS_C6,
-            this.ctm1_LHS_C7,
-            this.ctm1_LHS_C8});
+            this.ctm1_LHC_C1,
+            this.ctm1_LHC_C3,
+            this.ctm1_LHC_C4,
+            this.ctm1_LHC_C5,
+            this.ctm1_LHC_C6,
+            this.ctm1_LHC_C7,
+            this.ctm1_LHC_C8});
             this.ctm1_LHC.Name = "ctm1_LHC";
             this.ctm1_LHC.Size = new Size(90, 26);
             this.ctm1_LHC.Text = "C";
             this.ctm1_LHC.Click += new EventHandler(this.ctm1_LHC_Click);
             // 
-            // ctm1_LHS_C1
+            // ctm1_LHC_C1
             // 
-            this.ctm1_LHS_C1.Name = "ctm1_LHS_C1";
-            this.ctm1_LHS_C1.Size = new Size(99, 26);
-            this.ctm1_LHS_C1.Text = "C1";
-            this.ctm1_LHS_C1.Click += new EventHandler(this.ctm1_LHS_C1_Click);
+            this.ctm1_LHC_C1.Name = "ctm1_LHC_C1";
+            this.ctm1_LHC_C1.Size = new Size(99, 26);
+            this.ctm1_LHC_C1.Text = "C1";
+            this.ctm1_LHC_C1.Click += new EventHandler(this.ctm1_LHC_C1_Click);
             // 
-            // ctm1_LHS_C3
+            // ctm1_LHC_C3
             // 
-            this.ctm1_LHS_C3.Name = "ctm1_LHS_C3";
-            this.ctm1_LHS_C3.Size = new Size(99, 26);
-            this.ctm1_LHS_C3.Text = "C3";
-            this.ctm1_LHS_C3.Click += new EventHandler(this.ctm1_LHS_C3_Click);
+            this.ctm1_LHC_C3.Name = "ctm1_LHC_C3";
+            this.ctm1_LHC_C3.Size = new Size(99, 26);
+            this.ctm1_LHC_C3.Text = "C3";
+            this.ctm1_LHC_C3.Click += new EventHandler(this.ctm1_LHC_C3_Click);
             // 
-            // ctm1_LHS_C4
+            // ctm1_LHC_C4
             // 
-            this.ctm1_LHS_C4.Name = "ctm1_LHS_C4";
-            this.ctm1_LHS_C4.Size = new Size(99, 26);
-            this.ctm1_LHS_C4.Text = "C4";
-            this.ctm1_LHS_C4.Click += new EventHandler(this.ctm1_LHS_C4_Click);
+            this.ctm1_LHC_C4.Name = "ctm1_LHC_C4";
+            this.ctm1_LHC_C4.Size = new Size(99, 26);
+            this.ctm1_LHC_C4.Text = "C4";
+            this.ctm1_LHC_C4.Click += new EventHandler(this.ctm1_LHC_C4_Click);
             // 
-            // ctm1_LHS_C5
+            // ctm1_LHC_C5
             // 
-            this.ctm1_LHS_C5.Name = "ctm1_LHS_C5";
-            this.ctm1_LHS_C5.Size = new Size(99, 26);
-            this.ctm1_LHS_C5.Text = "C5";
-            this.ctm1_LHS_C5.Click += new EventHandler(this.ctm1_LHS_C5_Click);
+            this.ctm1_LHC_C5.Name = "ctm1_LHC_C5";
+            this.ctm1_LHC_C5.Size = new Size(99, 26);
+            this.ctm1_LHC_C5.Text = "C5";
+            this.ctm1_LHC_C5.Click += new EventHandler(this.ctm1_LHC_C5_Click);
             // 
-            // ctm1_LHS_C6
+            // ctm1_LHC_C6
             // 
-            this.ctm1_LHS_C6.Name = "ctm1_LHS_C6";
-            this.ctm1_LHS_C6.Size = new Size(99, 26);
-            this.ctm1_LHS_C6.Text = "C6";
-            this.ctm1_LHS_C6.Click += new EventHandler(this.ctm1_LHS_C6_Click);
+            this.ctm1_LHC_C6.Name = "ctm1_LHC_C6";
+            this.ctm1_LHC_C6.Size = new Size(99, 26);
+            this.ctm1_LHC_C6.Text = "C6";
+            this.ctm1_LHC_C6.Click += new EventHandler(this.ctm1_LHC_C6_Click);
             // 
-            // ctm1_LHS_C7
+            // ctm1_LHC_C7
             // 
-            this.ctm1_LHS_C7.Name = "ctm1_LHS_C7";
-            this.ctm1_LHS_C7.Size = new Size(99, 26);
-            this.ctm1_LHS_C7.Text = "C7";
-            this.ctm1_LHS_C7.Click += new EventHandler(this.ctm1_LHS_C7_Click);
+            this.ctm1_LHC_C7.Name = "ctm1_LHC_C7";
+            this.ctm1_LHC_C7.Size = new Size(99, 26);
+            this.ctm1_LHC_C7.Text = "C7";
+            this.ctm1_LHC_C7.Click += new EventHandler(this.ctm1_LHC_C7_Click);
             // 
-            // ctm1_LHS_C8
+            // ctm1_LHC_C8
             // 
-            this.ctm1_LHS_C8.Name = "ctm1_LHS_C8";
-            this.ctm1_LHS_C8.Size = new Size(99, 26);
-            this.ctm1_LHS_C8.Text = "C8";
-            this.ctm1_LHS_C8.Click += new EventHandler(this.ctm1_LHS_C8_Click);
+            this.ctm1_LHC_C8.Name = "ctm1_LHC_C8";
+            this.ctm1_LHC_C8.Size = new Size(99, 26);
+            this.ctm1_LHC_C8.Text = "C8";
+            this.ctm1_LHC_C8.Click += new EventHandler(this.ctm1_LHC_C8_Click);
             // 
             // ctm1_LHX
             // 
